@@ -1,0 +1,13 @@
+namespace Amortization
+{
+    /// <summary>
+    /// Holds the directions a gradient can be filled in.
+    /// </summary>
+    public class GradientFill
+    {
+        public enum FillDirection
+        {
+            LeftToRight
+        }
+    }
+}
