@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Amortization.Tests
+{
+    public class PickerTests
+    {
+        [Fact]
+        public void NumericPicker_ArrowsStepWithinTheBoundsAndDropAStepPastThem()
+        {
+            using (NumericPicker picker = new NumericPicker { MinValue = 1, MaxValue = 2, StepValue = 0.25 })
+            {
+                TextBox text = Ui.Find<TextBox>(picker, "txtValue");
+                Control up = Ui.Find<PictureBox>(picker, "picUp");
+                Control down = Ui.Find<PictureBox>(picker, "picDown");
+
+                Ui.Raise(up, "OnClick", EventArgs.Empty);
+                Assert.Equal(1.75, picker.GetValue);
+                Ui.Raise(up, "OnClick", EventArgs.Empty);
+                Ui.Raise(up, "OnClick", EventArgs.Empty);
+                Assert.Equal(2, picker.GetValue);
+
+                text.Text = "1.1";
+                Ui.Raise(down, "OnClick", EventArgs.Empty);
+                Assert.Equal(1.1, picker.GetValue);
+
+                text.Text = "abc";
+                Ui.Raise(up, "OnClick", EventArgs.Empty);
+                Assert.False(picker.IsValid);
+                Assert.Equal("abc", text.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("7", "2")]
+        [InlineData("0.5", "1")]
+        [InlineData("1.5", "1.5")]
+        [InlineData("abc", "abc")]
+        public void NumericPicker_TypedTextIsClampedOnKeyRelease(string typed, string shown)
+        {
+            using (NumericPicker picker = new NumericPicker { MinValue = 1, MaxValue = 2 })
+            {
+                TextBox text = Ui.Find<TextBox>(picker, "txtValue");
+                text.Text = typed;
+                Ui.Raise(text, "OnKeyUp", new KeyEventArgs(Keys.D7));
+                Assert.Equal(double.TryParse(shown, out double value) ? value.ToString() : shown, text.Text);
+            }
+        }
+
+        [Fact]
+        public void IPhoneNumbers_ClampsTheNumberAndReportsTheClampedValue()
+        {
+            using (ucIPhoneNumbers picker = new ucIPhoneNumbers { iMaxValue = 30 })
+            {
+                List<double> reported = new List<double>();
+                picker.ChangedNumber += reported.Add;
+
+                picker.iCurrentNumber = 45;
+                picker.iCurrentNumber = -5;
+                picker.iCurrentNumber = 12;
+
+                Assert.Equal(new double[] { 30, 1, 12 }, reported);
+                Assert.Equal(12, picker.iCurrentNumber);
+            }
+        }
+    }
+}
