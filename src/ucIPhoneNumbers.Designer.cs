@@ -17,6 +17,8 @@
             {
                 components.Dispose();
             }
+            if (disposing)
+                DisposeBackBuffer();
             base.Dispose(disposing);
         }
 
@@ -39,6 +41,7 @@
 
             this.Name = "ucIPhoneNumbers";
             this.Size = new System.Drawing.Size(168, 178);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucIPhoneNumbers_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ucIPhoneNumbers_MouseMove);
             this.ResumeLayout(false);
 

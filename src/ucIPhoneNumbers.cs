@@ -195,37 +195,45 @@ namespace Amortization
             int Start = Environment.TickCount;
             PrepareBackBuffer();
             myBackBufferGraphics.Clear(Color.White);
+            if (bitmap != null)
+                bitmap.Dispose();
             bitmap = new Bitmap(ClientSize.Width, ClientSize.Height);
             Graphics g = Graphics.FromImage(bitmap);
             myBackBufferGraphics.DrawImage(iPhoneImg, 0, 0);
             int YPos = YPOS;
-            if (iCurrentNumber > 2)
+            Font font = new Font("Arial", 15, FontStyle.Regular);
+            Font boldFont = new Font("Arial", 15, FontStyle.Bold);
+            // Each row is drawn only when its number lies within iMinValue..iMaxValue.
+            if (iCurrentNumber - 2 * NumericInterval >= iMinValue)
             {
-                myBackBufferGraphics.DrawString((iCurrentNumber - 2 * NumericInterval).ToString(), new Font("Arial", 15, FontStyle.Regular), new SolidBrush(Color.Black), new Rectangle(XPOS, YPos, StringSize, StringSize));
+                myBackBufferGraphics.DrawString((iCurrentNumber - 2 * NumericInterval).ToString(), font, Brushes.Black, new Rectangle(XPOS, YPos, StringSize, StringSize));
 
             }
             // YPos advances even when a row is skipped, so the current value always sits in the
             // third row. With the 240 values, rows start at 10, 40, 70, 100 and 130. With the 480
             // values, they start at 30, 90, 150, 210 and 270.
             YPos += StringSize;
-            if (iCurrentNumber > 1)
+            if (iCurrentNumber - NumericInterval >= iMinValue)
             {
-                myBackBufferGraphics.DrawString((iCurrentNumber - NumericInterval).ToString(), new Font("Arial", 15, FontStyle.Regular), new SolidBrush(Color.Black), new Rectangle(XPOS, YPos, StringSize, StringSize));
+                myBackBufferGraphics.DrawString((iCurrentNumber - NumericInterval).ToString(), font, Brushes.Black, new Rectangle(XPOS, YPos, StringSize, StringSize));
             }
             YPos += StringSize;
-            myBackBufferGraphics.DrawString(iCurrentNumber.ToString(), new Font("Arial", 15, FontStyle.Bold), new SolidBrush(Color.Blue), new Rectangle(XPOS, YPos, StringSize, StringSize));
+            myBackBufferGraphics.DrawString(iCurrentNumber.ToString(), boldFont, Brushes.Blue, new Rectangle(XPOS, YPos, StringSize, StringSize));
             YPos += StringSize;
-            if (iCurrentNumber < iMaxValue)
+            if (iCurrentNumber + NumericInterval <= iMaxValue)
             {
-                myBackBufferGraphics.DrawString((iCurrentNumber + NumericInterval).ToString(), new Font("Arial", 15, FontStyle.Regular), new SolidBrush(Color.Black), new Rectangle(XPOS, YPos, StringSize, StringSize));
+                myBackBufferGraphics.DrawString((iCurrentNumber + NumericInterval).ToString(), font, Brushes.Black, new Rectangle(XPOS, YPos, StringSize, StringSize));
             }
             YPos += StringSize;
-            if (iCurrentNumber + 1 < iMaxValue)
+            if (iCurrentNumber + 2 * NumericInterval <= iMaxValue)
             {
-                myBackBufferGraphics.DrawString((iCurrentNumber + 2 * NumericInterval).ToString(), new Font("Arial", 15, FontStyle.Regular), new SolidBrush(Color.Black), new Rectangle(XPOS, YPos, StringSize, StringSize));
+                myBackBufferGraphics.DrawString((iCurrentNumber + 2 * NumericInterval).ToString(), font, Brushes.Black, new Rectangle(XPOS, YPos, StringSize, StringSize));
             }
             // The frame is built off screen and copied in a single draw to avoid flicker.
             e.Graphics.DrawImage(myBackBuffer, 0, 0);
+            font.Dispose();
+            boldFont.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -293,6 +301,12 @@ namespace Amortization
             return img;
         }
 
+        private void ucIPhoneNumbers_MouseDown(object sender, MouseEventArgs e)
+        {
+            // A new drag counts from where it is pressed, not from where the last one ended.
+            iLastMousePos = e.Y;
+        }
+
         /// <summary>
         /// Order of magnitude is going to be off - don't change it until testing begins.
         /// </summary>
@@ -301,7 +315,7 @@ namespace Amortization
         private void ucIPhoneNumbers_MouseMove(object sender, MouseEventArgs e)
         {
             // The value moves one interval only after the pointer travels more than 10 pixels past
-            // the last step point. That point moves only on a step, so slow drags add up. A 35
+            // the last step point. That point moves on a step or a press, so slow drags add up. A 35
             // pixel move in one event still gives one step. Dragging up lowers the value.
             if (iLastMousePos > e.Y)
             {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,6 +65,25 @@ namespace Amortization.Tests
 
                 Assert.Equal(new double[] { 30, 1, 12 }, reported);
                 Assert.Equal(12, picker.iCurrentNumber);
+            }
+        }
+
+        [Theory]
+        [InlineData(1, 25, 0.25, 1.5, "XXXXX")]
+        [InlineData(100, 200, 1, 100, "__XXX")]
+        [InlineData(1, 10, 5, 7, "_XX__")]
+        public void IPhoneNumbers_DrawsOnlyTheRowsWithinItsBounds(double min, double max, double interval, double current, string rows)
+        {
+            using (ucIPhoneNumbers picker = new ucIPhoneNumbers { iMinValue = min, iMaxValue = max, NumericInterval = interval, iCurrentNumber = current })
+            using (Bitmap screen = new Bitmap(picker.Width, picker.Height))
+            using (Graphics g = Graphics.FromImage(screen))
+            {
+                Ui.Raise(picker, "OnPaint", new PaintEventArgs(g, picker.ClientRectangle));
+
+                // On the 240x320 screen the five rows are 30 pixels square from 13,10 down; a drawn row has ink.
+                string drawn = string.Concat(Enumerable.Range(0, 5).Select(row =>
+                    Enumerable.Range(0, 900).Any(p => screen.GetPixel(13 + p % 30, 10 + 30 * row + p / 30).R < 128) ? "X" : "_"));
+                Assert.Equal(rows, drawn);
             }
         }
     }
