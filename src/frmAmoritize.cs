@@ -200,6 +200,14 @@ namespace Amortization
                 return false;
             }
 
+            // Zero years would divide by zero in Calculate, and fewer would give a negative payment.
+            if (double.Parse(txtYears.Text) <= 0)
+            {
+                MessageBox.Show("The years of the loan must be greater than 0.", "Incorrect Loan Length",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                return false;
+            }
+
             return true;
         }
 
@@ -257,6 +265,7 @@ namespace Amortization
         {
             frmAbout frmAbout = new frmAbout();
             frmAbout.ShowDialog();
+            frmAbout.Dispose();
         }
 
         private void menuItem4_Click(object sender, EventArgs e)
@@ -276,6 +285,7 @@ namespace Amortization
                 // Passes months, the annual fraction and the principal as just set by Calculate.
                 frmSchedule frmSchedule = new frmSchedule(N, I, A);
                 frmSchedule.ShowDialog();
+                frmSchedule.Dispose();
             }
         }
 
