@@ -22,16 +22,14 @@ namespace Amortization
         /// </summary>
         public ScreenResolution GetScreenSize()
         {
-            Screen Scene = Screen.PrimaryScreen;
-            // Despite the names, width holds the vertical extent, which is the working-area height
-            // plus its top. Height holds the horizontal one. The outer switch is on the horizontal
-            // extent.
-            int width = Scene.WorkingArea.Height + Scene.WorkingArea.Top;
-            int height = Scene.WorkingArea.Width;
-            switch (height)
+            Screen screen = Screen.PrimaryScreen;
+            // The height is the working-area height plus its top. The outer switch is on the width.
+            int height = screen.WorkingArea.Height + screen.WorkingArea.Top;
+            int width = screen.WorkingArea.Width;
+            switch (width)
             {
-                case 240: // width
-                    switch (width) //height
+                case 240:
+                    switch (height)
                     {
                         case 240:
                             return ScreenResolution.R240x240;
@@ -42,7 +40,7 @@ namespace Amortization
                     };
                     break;
                 case 320:
-                    switch (width)
+                    switch (height)
                     {
                         case 320:
                             return ScreenResolution.R320x320;
@@ -50,7 +48,7 @@ namespace Amortization
                     }
                     break;
                 case 480:
-                    switch (width)
+                    switch (height)
                     {
                         case 480:
                             return ScreenResolution.R480x480;

@@ -339,18 +339,18 @@ namespace Amortization
         }
         private ScreenResolution GetCurrentScreenSize()
         {
-            Screen Scene = Screen.PrimaryScreen;
-            // The variable named width holds the vertical extent: the working-area height plus its
-            // top offset, which adds back any bar above the working area. A 240-wide area with top
-            // 26 and height 294 gives 320, so R240x320.
-            int width = Scene.WorkingArea.Height + Scene.WorkingArea.Top;
-            int height = Scene.WorkingArea.Width;
-            // The outer switch is on the horizontal extent, held in height. Any pair not listed,
-            // such as 1024 by 768, returns Unsupported.
-            switch (height)
+            Screen screen = Screen.PrimaryScreen;
+            // The height is the working-area height plus its top offset, which adds back any bar
+            // above the working area. A 240-wide area with top 26 and height 294 gives 320, so
+            // R240x320.
+            int height = screen.WorkingArea.Height + screen.WorkingArea.Top;
+            int width = screen.WorkingArea.Width;
+            // The outer switch is on the width. Any pair not listed, such as 1024 by 768, returns
+            // Unsupported.
+            switch (width)
             {
-                case 240: // width
-                    switch (width) //height
+                case 240:
+                    switch (height)
                     {
                         case 240:
                             return ScreenResolution.R240x240;
@@ -361,7 +361,7 @@ namespace Amortization
                     };
                     break;
                 case 320:
-                    switch (width)
+                    switch (height)
                     {
                         case 320:
                             return ScreenResolution.R320x320;
@@ -369,7 +369,7 @@ namespace Amortization
                     }
                     break;
                 case 480:
-                    switch (width)
+                    switch (height)
                     {
                         case 480:
                             return ScreenResolution.R480x480;
