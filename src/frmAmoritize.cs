@@ -291,7 +291,7 @@ namespace Amortization
 
 
         /// <summary>Resets Loan Amount Starting Value to Zero</summary>
-        private void ctnClear_Click(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             // "0" still passes isValid's numeric check.
             txtLoanAmount.Text = "0";
@@ -467,7 +467,7 @@ namespace Amortization
             this.btnClear.Size = new System.Drawing.Size(15, 20);
             this.btnClear.TabIndex = 29;
             this.btnClear.Text = "C";
-            this.btnClear.Click += new System.EventHandler(this.ctnClear_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // label4
             // 
