@@ -65,7 +65,7 @@ namespace Amortization
                 // Only success of the conversion matters. Any exception counts as invalid.
                 try
                 {
-                    double tmp = Convert.ToDouble(this.txtValue.Text);
+                    Convert.ToDouble(this.txtValue.Text);
                     return true;
                 }
                 catch

@@ -125,9 +125,6 @@ namespace Amortization
         /// </summary>
         public bool isValid()
         {
-            // Only the exceptions from the conversions below matter; tmpVal itself is never read.
-            double tmpVal = 0;
-
             // Checks run in this order. The first failure shows one message box and stops.
             if (String.IsNullOrEmpty(txtYears.Text) == true)
             {
@@ -153,7 +150,7 @@ namespace Amortization
             // Check for interest rate low and high limits
             try
             {
-                tmpVal = Convert.ToDouble(txtLoanAmount.Text);
+                Convert.ToDouble(txtLoanAmount.Text);
             }
             catch
             {
@@ -164,7 +161,7 @@ namespace Amortization
 
             try
             {
-                tmpVal = Convert.ToDouble(txtInterestRate.Text);
+                Convert.ToDouble(txtInterestRate.Text);
             }
             catch
             {
@@ -191,7 +188,7 @@ namespace Amortization
 
             try
             {
-                tmpVal = Convert.ToDouble(txtYears.Text);
+                Convert.ToDouble(txtYears.Text);
             }
             catch
             {
@@ -313,9 +310,7 @@ namespace Amortization
             // Focusing the button hides both pickers, like the text boxes without pickers.
             this.gfCalculate.GotFocus += new EventHandler(gfCalculate_GotFocus);
 
-            System.Drawing.Point tmpPoint = new System.Drawing.Point(GetButtonX, GetButtonY);
-
-            gfCalculate.Location = tmpPoint;
+            gfCalculate.Location = new System.Drawing.Point(GetButtonX, GetButtonY);
             gfCalculate.StartColor = System.Drawing.Color.Gray;
             gfCalculate.EndColor = System.Drawing.Color.LightBlue;
             gfCalculate.FillDirection = GradientFill.FillDirection.LeftToRight;

@@ -15,8 +15,6 @@ namespace Amortization
         private Graphics myBackBufferGraphics = null;
         private int myLastPaint = Environment.TickCount;
 
-        Bitmap bitmap;
-
         private double _MaxValue = 100;
         /// <summary>
         /// Max value - easy declaration for anyone that uses the control
@@ -192,13 +190,8 @@ namespace Amortization
             /// I really didn't want to do this, but drawing it is a nice auto size slider control
             /// </summary>
             base.OnPaint(e);
-            int Start = Environment.TickCount;
             PrepareBackBuffer();
             myBackBufferGraphics.Clear(Color.White);
-            if (bitmap != null)
-                bitmap.Dispose();
-            bitmap = new Bitmap(ClientSize.Width, ClientSize.Height);
-            Graphics g = Graphics.FromImage(bitmap);
             myBackBufferGraphics.DrawImage(iPhoneImg, 0, 0);
             int YPos = YPOS;
             Font font = new Font("Arial", 15, FontStyle.Regular);
@@ -233,7 +226,6 @@ namespace Amortization
             e.Graphics.DrawImage(myBackBuffer, 0, 0);
             font.Dispose();
             boldFont.Dispose();
-            g.Dispose();
         }
 
         /// <summary>
@@ -270,12 +262,6 @@ namespace Amortization
             {
                 myBackBufferGraphics.Dispose();
                 myBackBufferGraphics = null;
-            }
-            if (bitmap != null)
-            {
-                bitmap.Dispose();
-                bitmap = null;
-
             }
         }
         /// <summary>
