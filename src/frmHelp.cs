@@ -15,8 +15,7 @@ namespace Amortization
             InitializeComponent();
             // Lines are split with \r\n pairs because a multi-line TextBox breaks only on a
             // carriage return plus line feed. A bare \n would run the paragraphs together.
-            string tmpHelp_PMT = "What is up with this table?\r\n\r\nThe first column (Month) shows you the value of the loan at any month.\r\n\r\nThe second column (Payment) shows you the monthly payment for each month.\r\n\r\nThe third column (Interest) shows you the amount of the payment for the month that is applied to the interest in the loan.\r\n\r\nThe fourth column (Principal)  shows you the amount of the payment for the month that is applied to the principal in the loan.\r\n\r\nThe last column (Balance) shows you the balance of your loan after each month.";
-            textBox1.Text = tmpHelp_PMT;
+            textBox1.Text = "What is up with this table?\r\n\r\nThe first column (Month) shows you the value of the loan at any month.\r\n\r\nThe second column (Payment) shows you the monthly payment for each month.\r\n\r\nThe third column (Interest) shows you the amount of the payment for the month that is applied to the interest in the loan.\r\n\r\nThe fourth column (Principal)  shows you the amount of the payment for the month that is applied to the principal in the loan.\r\n\r\nThe last column (Balance) shows you the balance of your loan after each month.";
 
         }
 
